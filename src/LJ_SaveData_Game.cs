@@ -37,7 +37,7 @@ public class LJ_SaveData_Game : MonoBehaviour {
 			}else if (LJ_Buy_Tip_Page_All_GO.activeSelf){  //如果购买道具的界面打开，优先级第二
 				LJ_Buy_Tip_Page_All_GO.SetActive(false);
 			}else if (LJ_Finish_Total_GO.activeSelf){//如果完成第一关的提示页面，优先级第三（任何按钮退出这个提示）
-				LJ_Setting_Page_All_GO.SetActive(false);
+				LJ_Finish_Total_GO.SetActive(false);
 			}else{//优先级最低（如果设置界面是关闭的，则打开，设置页面）
 				LJ_Setting_Page_All_GO.SetActive(!LJ_Setting_Page_All_GO.activeSelf);
 			}			
