@@ -16,7 +16,6 @@ namespace UnityEngine.Advertisements
 	{
 		static bool initialized;
 		public static ShowResult result = ShowResult.Finished;
-		public static string lastShown;
 
 		public static bool isSupported { get { return true; } }
 		public static void Initialize(string gameId) { initialized = true; }
@@ -25,7 +24,6 @@ namespace UnityEngine.Advertisements
 
 		public static void Show(string placementId, ShowOptions options)
 		{
-			lastShown = placementId;
 			options?.resultCallback?.Invoke(result);
 		}
 	}
