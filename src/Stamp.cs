@@ -19,6 +19,7 @@ public class Stamp : MonoBehaviour {
     {
         
         GetComponent<RectTransform>().localScale = new Vector3(startScale, startScale, 1);
+        stampRotation = maxRotation;
     }
 
     void Start () 

@@ -227,6 +227,7 @@ public class GameTests : Playing
 		Do("level 1", "wait 6", Tap(last), "num " + answer[last], "wait 1");
 
 		Assert.Equal(1, PlayerPrefs.GetInt("Save_Level_Type_1"));
+		Assert.Equal(Scenes.Board.LJ_Stamp_CS.maxRotation, Scenes.Board.LJ_Stamp_CS.transform.localEulerAngles.z);
 		Assert.False(Scenes.Board.gameObject.activeSelf);
 		Assert.True(Scenes.Select.gameObject.activeSelf);
 		Assert.True(Scenes.Board.LJ_Win_Animation_Effect_GO.activeSelf);
