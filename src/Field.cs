@@ -45,9 +45,7 @@ public class Field : MonoBehaviour
     void Awake()
     {
         // The row number is added to the object name once, when the cell wakes.
-        string lj_Name = this.gameObject.name;
-        lj_Name += row.ToString();
-        this.gameObject.name = lj_Name;
+        this.gameObject.name += row.ToString();
 
 
         fieldColor = GetComponent<Image>().color;

@@ -552,7 +552,6 @@ public class LJ_Scene_Select_Level : MonoBehaviour {
     /// </summary>
     Vector3 LJ_Get_Level_Name_Position_FUN(int lj_level)
     {
-        Vector3 lj_v = Vector3.zero;
         GameObject lj_go = null;
         if (LJ_Group_Now == false)
         {
@@ -562,8 +561,7 @@ public class LJ_Scene_Select_Level : MonoBehaviour {
         {
             lj_go = LJ_B_Group_Level_Select_GOS[lj_level - 1].gameObject;
         }
-        lj_v = lj_go.transform.position;
-        return lj_v;
+        return lj_go.transform.position;
     }
 
     /// <summary>

@@ -14,10 +14,8 @@ public class PuzzleDatabase : MonoBehaviour
 
         if(puzzle.Length>0)
         {
-            int level = lj_level;
-
             // lj_level is used directly as the array index.
-            puzzleValues = puzzle[level];
+            puzzleValues = puzzle[lj_level];
         }
 
         return puzzleValues;
