@@ -535,7 +535,7 @@ public class LJ_Scene_Select_Level : MonoBehaviour {
             // above it. Both are pulled 1 unit toward the camera.
             LJ_Level_Clear_Bar_CSS[(i - 1 + ((LJ_Big_Range_Level_Now - 1) * 9)) % 9].gameObject.transform.position = LJ_Get_Level_Name_Position_FUN(i) + new Vector3(0, -0.45f, -1);
             LJ_Set_Level_Clear_Bar_FUN(LJ_Level_Clear_Bar_CSS[(i - 1 + ((LJ_Big_Range_Level_Now - 1) * 9)) % 9], i + (LJ_Big_Range_Level_Now - 1) * 9);
-            lj_tm.transform.transform.position = LJ_Get_Level_Name_Position_FUN(i) + new Vector3(0, 0.6f, -1);
+            lj_tm.transform.position = LJ_Get_Level_Name_Position_FUN(i) + new Vector3(0, 0.6f, -1);
             lj_tm.text = (i + (LJ_Big_Range_Level_Now - 1) * 9).ToString();
             // Restores the full alpha that lj_Hide_Level_Name_FUN set to zero.
             lj_tm.color = new Color(lj_tm.color.r, lj_tm.color.g, lj_tm.color.b, 1);

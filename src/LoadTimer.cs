@@ -12,7 +12,7 @@ public class LoadTimer : MonoBehaviour
 		// The logo fades in until timer reaches delay, then the Game scene loads.
 		if(timer<delay)
 		{
-			timer+= 1 * Time.deltaTime;
+			timer+= Time.deltaTime;
 			if(timer>delay)
 			{
 				timer = delay;
