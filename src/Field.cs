@@ -127,14 +127,6 @@ public class Field : MonoBehaviour
         {
             fieldText.color = game.fixedText;
         }
-        if (value == 0)
-        {
-            fieldText.text = string.Empty;
-        }
-        else
-        {
-            fieldText.text = value.ToString();
-        }
 
         //如果開啟動畫的話
         if (LJ_Error_Animation_Start)
