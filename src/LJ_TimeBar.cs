@@ -9,7 +9,6 @@ public class LJ_TimeBar : MonoBehaviour
     float lj_target_ScaleX = 1f;
     float lj_target_MaxScaleX = 1;
     float lj_target_PositionX;
-    float Test;
 
     void Awake()
     {
