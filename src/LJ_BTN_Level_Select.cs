@@ -10,8 +10,8 @@ public class LJ_BTN_Level_Select : MonoBehaviour {
 	void OnMouseDown () {
 		if (LJ_Scene_Select_Level_CS.LJ_Level_Select_Animation_Start){return;}
 
-		UISettings lj_level = GameObject.Find("Settings").GetComponent<UISettings>();
-		lj_level.level = LJ_Slot_Number + (LJ_Scene_Select_Level_CS.LJ_Big_Range_Level_Now - 1) * 9;
+		UISettings lj_settings = GameObject.Find("Settings").GetComponent<UISettings>();
+		lj_settings.level = LJ_Slot_Number + (LJ_Scene_Select_Level_CS.LJ_Big_Range_Level_Now - 1) * 9;
 		LJ_Scene_Select_Level_CS.LJ_Level_Select_Animation_FUN();
 	}
 }

@@ -658,8 +658,8 @@ public class LJ_Scene_Select_Level : MonoBehaviour {
         // Step -1 runs on the next Update, which turns the game on.
         LJ_Enter_Level_Step = -1;
 
-        UISettings lj_level = GameObject.Find("Settings").GetComponent<UISettings>();
-        if (PlayerPrefs.GetInt("Save_Level_Type_" + lj_level.level.ToString()) == 0)
+        UISettings lj_settings = GameObject.Find("Settings").GetComponent<UISettings>();
+        if (PlayerPrefs.GetInt("Save_Level_Type_" + lj_settings.level.ToString()) == 0)
         {
             LJ_No_Need_Show_Enter_Animation = false;
         }
@@ -760,8 +760,8 @@ public class LJ_Scene_Select_Level : MonoBehaviour {
                     LJ_Enter_Level_Light_Effect_MR.material.color = new Color(LJ_Enter_Level_Light_Effect_MR.material.color.r, LJ_Enter_Level_Light_Effect_MR.material.color.g, LJ_Enter_Level_Light_Effect_MR.material.color.b, 0);
                     LJ_Enter_Level_Light_Effect_MR.gameObject.SetActive(true);
 
-                    UISettings lj_level = GameObject.Find("Settings").GetComponent<UISettings>();
-                    LJ_Enter_Level_Cube_Image_MR.material.mainTexture = LJ_Enter_Level_Cube_Texture_Saves[LJ_Get_Select_Level_Texture_FUN(lj_level.level)];
+                    UISettings lj_settings = GameObject.Find("Settings").GetComponent<UISettings>();
+                    LJ_Enter_Level_Cube_Image_MR.material.mainTexture = LJ_Enter_Level_Cube_Texture_Saves[LJ_Get_Select_Level_Texture_FUN(lj_settings.level)];
                     LJ_Enter_Level_Cube_MR.material.color = new Color(LJ_Enter_Level_Cube_MR.material.color.r, LJ_Enter_Level_Cube_MR.material.color.g, LJ_Enter_Level_Cube_MR.material.color.b, 0); foreach (MeshRenderer lj_mr in LJ_Enter_Level_Light_Cube_MRS)
                     {
                         lj_mr.material.color = new Color(lj_mr.material.color.r, lj_mr.material.color.g, lj_mr.material.color.b, 0);
