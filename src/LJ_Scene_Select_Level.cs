@@ -762,7 +762,8 @@ public class LJ_Scene_Select_Level : MonoBehaviour {
 
                     UISettings lj_settings = GameObject.Find("Settings").GetComponent<UISettings>();
                     LJ_Enter_Level_Cube_Image_MR.material.mainTexture = LJ_Enter_Level_Cube_Texture_Saves[LJ_Get_Select_Level_Texture_FUN(lj_settings.level)];
-                    LJ_Enter_Level_Cube_MR.material.color = new Color(LJ_Enter_Level_Cube_MR.material.color.r, LJ_Enter_Level_Cube_MR.material.color.g, LJ_Enter_Level_Cube_MR.material.color.b, 0); foreach (MeshRenderer lj_mr in LJ_Enter_Level_Light_Cube_MRS)
+                    LJ_Enter_Level_Cube_MR.material.color = new Color(LJ_Enter_Level_Cube_MR.material.color.r, LJ_Enter_Level_Cube_MR.material.color.g, LJ_Enter_Level_Cube_MR.material.color.b, 0);
+                    foreach (MeshRenderer lj_mr in LJ_Enter_Level_Light_Cube_MRS)
                     {
                         lj_mr.material.color = new Color(lj_mr.material.color.r, lj_mr.material.color.g, lj_mr.material.color.b, 0);
                     }
