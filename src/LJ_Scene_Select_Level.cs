@@ -486,10 +486,10 @@ public class LJ_Scene_Select_Level : MonoBehaviour {
     {
         int lj_total_map = 0;
         // Expects 9 rows of at least 9 characters each; fewer throws an index error.
-        string[] lj_level_data_index = LJ_Clear_Number_Level_Total_CS.LJ_Return_Clear_Number_Level_FUN(lj_now_level);
+        string[] lj_map = LJ_Clear_Number_Level_Total_CS.LJ_Return_Clear_Number_Level_FUN(lj_now_level);
         for (int i = 0; i < 9; i++)
         {
-            string lj_each_data = lj_level_data_index[i];
+            string lj_each_data = lj_map[i];
             for (int j = 0; j < 9; j++)
             {
                 string lj_content = lj_each_data[j].ToString();
